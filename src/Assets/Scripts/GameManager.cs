@@ -1,0 +1,37 @@
+using UnityEngine;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class GameManager : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject characterFolder;
+    public Character character;
+    public UnityScript.Lang.Array monsterFolder;
+    public GameManager() {
+    }
+    public virtual void Start() {
+        characterFolder = new UnityEngine.GameObject();
+        ((UnityEngine.Object)characterFolder).name = "Character";
+        monsterFolder = new UnityScript.Lang.Array();
+        addCharacter((float)0, (float)0);
+        addMonster((float)4, (float)3, character);
+    }
+    public virtual void Update() {
+    }
+    public virtual void addCharacter(float x, float y) {
+        UnityEngine.GameObject holder = new UnityEngine.GameObject();
+        UnityEngine.Component script = holder.AddComponent("Character");
+        script.transform.parent = characterFolder.transform;
+        script.transform.position = new UnityEngine.Vector3(x, y, (float)0);
+        UnityScript.Lang.UnityRuntimeServices.Invoke((object)script, "init", new object[0], typeof(UnityEngine.MonoBehaviour));
+        character = (Character)(object)script;
+        ((UnityEngine.Object)script).name = "CharacterScript";
+    }
+    public virtual void addMonster(float x, float y, Character target) {
+        UnityEngine.GameObject holder = new UnityEngine.GameObject();
+        UnityEngine.Component script = holder.AddComponent("Monster");
+        script.transform.position = new UnityEngine.Vector3(x, y, (float)0);
+        UnityScript.Lang.UnityRuntimeServices.Invoke((object)script, "init", new object[]{target}, typeof(UnityEngine.MonoBehaviour));
+        monsterFolder.Add((object)script);
+        ((UnityEngine.Object)script).name = "Monster";
+    }
+}
