@@ -8,6 +8,12 @@ public class Monster : UnityEngine.MonoBehaviour {
     public float turnSpeed;
     public Monster() {
     }
+    public virtual void init(Character target) {
+        hero = target;
+        model = (MonsterModel)(object)((UnityEngine.Component)this).gameObject.AddComponent("MonsterModel");
+        moveSpeed = (float)1;
+        turnSpeed = (float)80;
+    }
     public virtual void move() => move((float)1);
     public virtual void move(float multiplier) => ((UnityEngine.Component)this).transform.Translate(UnityEngine.Vector3.up * UnityEngine.Time.deltaTime * moveSpeed * multiplier);
     public virtual void moveLeft() => moveLeft((float)1);
