@@ -58,4 +58,17 @@ public class GameTests {
         Assert.InRange(Distance(FirstMonster.transform.position, Hero.position), 0f, 4f);
         Assert.InRange(Distance(other.transform.position, Hero.position), 0f, 4f);
     }
+
+    [Fact]
+    public void GemsAnimateByType() {
+        Player.Play(0.5f);
+        gemModel[] models = PlayerLoop.objects.FindAll(shown => shown.name == "Gem").ConvertAll(holder => ((gem)holder.transform.GetComponent(typeof(gem))).model).ToArray();
+        Assert.Equal(new[] { 1, 2, 3, 4 }, System.Array.ConvertAll(models, model => model.gemType));
+        Assert.NotEqual(0f, models[0].transform.eulerAngles.z);
+        Vector3 offset = models[1].transform.position - models[1].transform.parent.position;
+        Assert.Equal(0f, offset.x);
+        Assert.InRange(System.Math.Abs(offset.y), 0.01f, 0.2f);
+        Assert.NotEqual(new Vector3(1, 1, 1), models[2].transform.localScale);
+        Assert.NotEqual(new Color(1, 1, 1), models[3].renderer.material.color);
+    }
 }

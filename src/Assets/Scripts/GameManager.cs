@@ -14,6 +14,10 @@ public class GameManager : UnityEngine.MonoBehaviour {
         monsterFolder = new UnityScript.Lang.Array();
         addCharacter((float)0, (float)0);
         addMonster((float)4, (float)3, character);
+        addGem((float)(-3), (float)(-2), 1);
+        addGem((float)(-1), (float)(-2), 2);
+        addGem((float)1, (float)(-2), 3);
+        addGem((float)3, (float)(-2), 4);
     }
     public virtual void Update() {
     }
@@ -33,5 +37,12 @@ public class GameManager : UnityEngine.MonoBehaviour {
         UnityScript.Lang.UnityRuntimeServices.Invoke((object)script, "init", new object[]{target}, typeof(UnityEngine.MonoBehaviour));
         monsterFolder.Add((object)script);
         ((UnityEngine.Object)script).name = "Monster";
+    }
+    public virtual void addGem(float x, float y, int type) {
+        UnityEngine.GameObject holder = new UnityEngine.GameObject();
+        UnityEngine.Component script = holder.AddComponent("gem");
+        script.transform.position = new UnityEngine.Vector3(x, y, (float)0);
+        UnityScript.Lang.UnityRuntimeServices.Invoke((object)script, "init", new object[]{type}, typeof(UnityEngine.MonoBehaviour));
+        ((UnityEngine.Object)script).name = "Gem";
     }
 }
