@@ -17,7 +17,7 @@ public class CameraMovement : UnityEngine.MonoBehaviour {
     }
     public virtual void Start() {
         ((UnityEngine.Component)this).transform.position = new UnityEngine.Vector3((float)0, (float)0, (float)(-10));
-        Manager = (GameManager)(object)((UnityEngine.Component)((UnityEngine.Component)this).gameObject.transform.parent).GetComponent(typeof(GameManager));
+        Manager = (GameManager)((UnityEngine.Component)this).gameObject.transform.parent.GetComponent(typeof(GameManager));
         character = Manager.character.model;
         speed = 1;
     }

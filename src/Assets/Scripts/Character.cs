@@ -5,5 +5,5 @@ public class Character : UnityEngine.MonoBehaviour {
     public CharacterModel model;
     public Character() {
     }
-    public virtual void init() => model = (CharacterModel)(object)((UnityEngine.Component)this).gameObject.AddComponent("CharacterModel");
+    public virtual void init() => model = (CharacterModel)((UnityEngine.Component)this).gameObject.AddComponent("CharacterModel");
 }

@@ -10,7 +10,7 @@ public class GameManager : UnityEngine.MonoBehaviour {
     }
     public virtual void Start() {
         characterFolder = new UnityEngine.GameObject();
-        ((UnityEngine.Object)characterFolder).name = "Character";
+        characterFolder.name = "Character";
         monsterFolder = new UnityScript.Lang.Array();
         addCharacter((float)0, (float)0);
         addMonster((float)4, (float)3, character);
@@ -26,23 +26,23 @@ public class GameManager : UnityEngine.MonoBehaviour {
         UnityEngine.Component script = holder.AddComponent("Character");
         script.transform.parent = characterFolder.transform;
         script.transform.position = new UnityEngine.Vector3(x, y, (float)0);
-        UnityScript.Lang.UnityRuntimeServices.Invoke((object)script, "init", new object[0], typeof(UnityEngine.MonoBehaviour));
-        character = (Character)(object)script;
-        ((UnityEngine.Object)script).name = "CharacterScript";
+        UnityScript.Lang.UnityRuntimeServices.Invoke(script, "init", new object[0], typeof(UnityEngine.MonoBehaviour));
+        character = (Character)script;
+        script.name = "CharacterScript";
     }
     public virtual void addMonster(float x, float y, Character target) {
         UnityEngine.GameObject holder = new UnityEngine.GameObject();
         UnityEngine.Component script = holder.AddComponent("Monster");
         script.transform.position = new UnityEngine.Vector3(x, y, (float)0);
-        UnityScript.Lang.UnityRuntimeServices.Invoke((object)script, "init", new object[]{target}, typeof(UnityEngine.MonoBehaviour));
-        monsterFolder.Add((object)script);
-        ((UnityEngine.Object)script).name = "Monster";
+        UnityScript.Lang.UnityRuntimeServices.Invoke(script, "init", new object[]{target}, typeof(UnityEngine.MonoBehaviour));
+        monsterFolder.Add(script);
+        script.name = "Monster";
     }
     public virtual void addGem(float x, float y, int type) {
         UnityEngine.GameObject holder = new UnityEngine.GameObject();
         UnityEngine.Component script = holder.AddComponent("gem");
         script.transform.position = new UnityEngine.Vector3(x, y, (float)0);
-        UnityScript.Lang.UnityRuntimeServices.Invoke((object)script, "init", new object[]{type}, typeof(UnityEngine.MonoBehaviour));
-        ((UnityEngine.Object)script).name = "Gem";
+        UnityScript.Lang.UnityRuntimeServices.Invoke(script, "init", new object[]{type}, typeof(UnityEngine.MonoBehaviour));
+        script.name = "Gem";
     }
 }

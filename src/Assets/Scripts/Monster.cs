@@ -10,7 +10,7 @@ public class Monster : UnityEngine.MonoBehaviour {
     }
     public virtual void init(Character target) {
         hero = target;
-        model = (MonsterModel)(object)((UnityEngine.Component)this).gameObject.AddComponent("MonsterModel");
+        model = (MonsterModel)((UnityEngine.Component)this).gameObject.AddComponent("MonsterModel");
         moveSpeed = (float)1;
         turnSpeed = (float)80;
     }

@@ -6,10 +6,10 @@ public class gem : UnityEngine.MonoBehaviour {
     public gem() {
     }
     public virtual void init(int type) {
-        model = (gemModel)(object)UnityEngine.GameObject.CreatePrimitive(UnityEngine.PrimitiveType.Quad).AddComponent("gemModel");
+        model = (gemModel)UnityEngine.GameObject.CreatePrimitive(UnityEngine.PrimitiveType.Quad).AddComponent("gemModel");
         ((UnityEngine.Component)model).transform.parent = ((UnityEngine.Component)this).transform;
         ((UnityEngine.Component)model).transform.localPosition = new UnityEngine.Vector3((float)0, (float)0, (float)0);
-        ((UnityEngine.Object)model).name = "Gem Model";
+        model.name = "Gem Model";
         model.gemType = type;
     }
 }
