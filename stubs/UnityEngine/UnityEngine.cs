@@ -123,6 +123,7 @@ namespace UnityEngine {
     }
 
     public static class Mathf {
+        public const float Rad2Deg = 57.29578f;
         public static float Atan2(float y, float x) => (float)System.Math.Atan2(y, x);
         public static float Sin(float f) => (float)System.Math.Sin(f);
     }

@@ -26,7 +26,7 @@ public class Monster : UnityEngine.MonoBehaviour {
     public virtual void turnLeft() => turnLeft((float)1);
     public virtual void turnToHero(float multiplier) {
         UnityEngine.Vector3 offset = ((UnityEngine.Component)model).transform.position - ((UnityEngine.Component)hero.model).transform.position;
-        float angleToHero = UnityEngine.Mathf.Atan2(offset.y, offset.x) * 57.29578f - 90;
+        float angleToHero = UnityEngine.Mathf.Atan2(offset.y, offset.x) * UnityEngine.Mathf.Rad2Deg - 90;
         if (!(angleToHero >= 0)) angleToHero += 360;
         UnityEngine.MonoBehaviour.print("AnglestoHero: " + angleToHero + ", Z: " + ((UnityEngine.Component)model).transform.eulerAngles.z);
         float direction = -1;
